@@ -47,7 +47,7 @@ public class AdManager : MonoBehaviour
 
     public void Init()
     {
-
+        LoadRewardBasedAd();
     }
 
     public void LoadRewardBasedAd()

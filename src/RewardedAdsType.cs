@@ -1,0 +1,6 @@
+public enum RewardedAdsType
+{
+    GetGems,
+    GetLifesInLevel,
+    GetGoOn
+}
