@@ -1,4 +1,3 @@
-// The start: builds the scene and watches the video of each menu named.
 using System;
 using UnityEngine;
 using UnityEngine.UI;
@@ -9,6 +8,7 @@ public static class Program
 
     public static void LoadScene()
     {
+        GameObject.all.Clear();
         GameObject canvas = new("CanvasGlobal");
         GameObject reward = new("Reward", canvas);
         RewardIcon icon = reward.AddComponent<RewardIcon>();
@@ -34,7 +34,6 @@ public static class Program
         LoadScene();
         foreach (string word in args)
         {
-            if (!Enum.IsDefined(typeof(RewardedAdsType), word)) continue;
             OpenMenu(Enum.Parse<RewardedAdsType>(word));
             AdManager.instance.LoadRewardBasedAd();
             Console.WriteLine($"{word}: gems {InitScript.Instance.gems}, lifes {InitScript.Instance.lifes}");

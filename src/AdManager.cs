@@ -26,18 +26,18 @@ public class AdManager : MonoBehaviour
 
         this.rewardBasedVideo = RewardBasedVideoAd.Instance;
         // The flag is static, so the handlers attach to the shared RewardBasedVideoAd singleton
-        // only once per run, even if this component starts again.
+        // only once per run; each event goes to the instance that started last.
         if (!rewardBasedEventHandlersSet)
         {
             Debug.Log("Viena kart");
 
             // Called when a rewarded ad fails to load.
-            rewardBasedVideo.OnAdFailedToLoad += this.HandleRewardBasedVideoFailedToLoad;
+            rewardBasedVideo.OnAdFailedToLoad += (s, e) => instance.HandleRewardBasedVideoFailedToLoad(s, e);
 
             // Called when the user should be rewarded for watching a video.
-            rewardBasedVideo.OnAdRewarded += this.HandleOnAdRewarded;
+            rewardBasedVideo.OnAdRewarded += (s, e) => instance.HandleOnAdRewarded(s, e);
 
-            rewardBasedVideo.OnAdLoaded += this.AdIsLoaded;
+            rewardBasedVideo.OnAdLoaded += (s, e) => instance.AdIsLoaded(s, e);
 
             rewardBasedEventHandlersSet = true;
         }

@@ -1,4 +1,4 @@
-// Stand-in for the Google Mobile Ads plugin: no ad network; a load fills unless NoFill is set.
+// Stand-in for the Google Mobile Ads plugin: a load fills unless NoFill is set.
 using System;
 
 namespace GoogleMobileAds.Api;

@@ -13,12 +13,14 @@ public class AdManagerTests
     [Fact]
     public void Gems()
     {
+        Program.LoadScene();
         int gems = Init.gems + Init.rewardedGems;
         Program.OpenMenu(RewardedAdsType.GetGems);
         AdManager.instance.LoadRewardBasedAd();
         Assert.Equal(gems, Init.gems);
         Assert.Same(Icon.sprites[0], Icon.icon.sprite);
         Assert.Null(GameObject.Find("GemsShop"));
+        Assert.True(AdManager.instance.watched);
     }
 
     [Fact]
